@@ -26,11 +26,12 @@ internal sealed class MatchMaker : NetworkBehaviour
     {
         Debug.Log($"Connected player with ID {playerData.ID} with Name {playerData.Name}");
 
-        // A new group is created only when the queue is empty; otherwise every arrival goes into
-        // the group at the front.
+        // A new group is created only when the queue is empty; otherwise the arrival goes into
+        // the group at the front, which leaves the queue once it is ready.
         if (_playerGroups.Count == 0)
         {
             PlayersGroup roomManager = new PlayersGroup(_groupCapacity);
+            roomManager.OnPlayersGroupReady = players => _playerGroups.Dequeue();
             roomManager.AddPlayerData(playerData);
             _playerGroups.Enqueue(roomManager);
         }

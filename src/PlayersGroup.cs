@@ -6,7 +6,7 @@ using UnityEngine;
 internal sealed class PlayersGroup
 {
     internal int Capacity { get; private set; }
-    internal Action<List<PlayerData>> OnPlayersGroupReady { get; }
+    internal Action<List<PlayerData>> OnPlayersGroupReady { get; set; }
 
     private List<PlayerData> _group = new List<PlayerData>();
 

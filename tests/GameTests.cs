@@ -1,3 +1,6 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Reflection;
 
 using UnityEngine;
@@ -23,5 +26,33 @@ public sealed class GameTests
         character.Update();
         Assert.Equal("Idle", animator.Trigger);
         Assert.Equal(new Vector3(0, 0, 0), character.moveDirection);
+    }
+
+    [Fact]
+    public void FindMatchFromFivePlayersReadiesTwoGroups()
+    {
+        StringWriter output = new StringWriter();
+        Console.SetOut(output);
+        new MatchMaker().OnStartServer();
+        MatchmakingManager matchmakingManager = new MatchmakingManager();
+        for (int i = 0; i < 5; i++)
+            matchmakingManager.FindMatch();
+
+        Assert.Equal(2, output.ToString().Split("Group is Ready").Length - 1);
+    }
+
+    [Fact]
+    public void GroupReportsReadyOnlyWithThePlayersItHolds()
+    {
+        PlayersGroup group = new PlayersGroup(2);
+        List<PlayerData> ready = null;
+        group.OnPlayersGroupReady = players => ready = players;
+        group.AddPlayerData(new PlayerData(1, "A"));
+        group.RemovePlayerData(new PlayerData(1, "A"));
+        group.AddPlayerData(new PlayerData(2, "B"));
+        Assert.Null(ready);
+
+        group.AddPlayerData(new PlayerData(3, "C"));
+        Assert.Equal(new[] { new PlayerData(2, "B"), new PlayerData(3, "C") }, ready);
     }
 }
