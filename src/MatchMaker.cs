@@ -30,10 +30,10 @@ internal sealed class MatchMaker : NetworkBehaviour
         // the group at the front, which leaves the queue once it is ready.
         if (_playerGroups.Count == 0)
         {
-            PlayersGroup roomManager = new PlayersGroup(_groupCapacity);
-            roomManager.OnPlayersGroupReady = players => _playerGroups.Dequeue();
-            roomManager.AddPlayerData(playerData);
-            _playerGroups.Enqueue(roomManager);
+            PlayersGroup playersGroup = new PlayersGroup(_groupCapacity);
+            playersGroup.OnPlayersGroupReady = players => _playerGroups.Dequeue();
+            playersGroup.AddPlayerData(playerData);
+            _playerGroups.Enqueue(playersGroup);
         }
         else
             _playerGroups.Peek().AddPlayerData(playerData);
