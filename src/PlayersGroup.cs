@@ -35,7 +35,7 @@ internal sealed class PlayersGroup
     /// <summary>
     /// Equality rather than &gt;= means ready fires once, at exactly Capacity (two players here).
     /// </summary>
-    private bool CheckGroupState() { bool result = _group.Count == Capacity; return result; }
+    private bool CheckGroupState() { return _group.Count == Capacity; }
 
     private void GroupReady()
     {
