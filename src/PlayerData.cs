@@ -7,8 +7,8 @@ using Mirror;
 [System.Serializable]
 public struct PlayerData : NetworkMessage
 {
-    internal readonly ulong ID;
-    internal readonly string Name;
+    public readonly ulong ID;
+    public readonly string Name;
     internal PlayerData(ulong id, string name)
     {
         ID = id;

@@ -1,6 +1,7 @@
 // Stand-in for the Mirror networking library: client and server share one process.
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 
 namespace Mirror
 {
@@ -31,10 +32,14 @@ namespace Mirror
 
     public static class NetworkClient
     {
+        // Only public fields cross the wire, as with the library's generated serializers.
         public static void Send<T>(T message, int channelId)
         {
+            object received = Activator.CreateInstance<T>();
+            foreach (FieldInfo field in typeof(T).GetFields(BindingFlags.Public | BindingFlags.Instance))
+                field.SetValue(received, field.GetValue(message));
             if (NetworkServer.Handlers.TryGetValue(typeof(T), out Delegate handler))
-                ((Action<NetworkConnectionToClient, T>)handler)(new NetworkConnectionToClient(), message);
+                ((Action<NetworkConnectionToClient, T>)handler)(new NetworkConnectionToClient(), (T)received);
         }
     }
 }

@@ -39,6 +39,7 @@ public sealed class GameTests
             matchmakingManager.FindMatch();
 
         Assert.Equal(2, output.ToString().Split("Group is Ready").Length - 1);
+        Assert.Contains("with Name PlayerName", output.ToString());
     }
 
     [Fact]
